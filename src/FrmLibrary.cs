@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MowSaikSharp.Properties;
@@ -168,9 +169,9 @@ namespace MowSaikSharp {
         }
 
         private string getFilename(string path) {
-            // Splits on the backslash. "C:\pics\a.jpg" gives "a.jpg", and a path without one comes
-            // back whole.
-            string[] split = path.Split(Convert.ToChar(92));
+            // Splits on the directory separator. "C:\pics\a.jpg" gives "a.jpg", and a path without
+            // one comes back whole.
+            string[] split = path.Split(Path.DirectorySeparatorChar);
             return split[split.Length - 1];
         }
         #endregion adding pics to libray
@@ -193,15 +194,15 @@ namespace MowSaikSharp {
             pictureBox1.Image = resized;
 
             //extract path
-            string[] split = filePath.Split(Convert.ToChar(92));
+            string[] split = filePath.Split(Path.DirectorySeparatorChar);
             if(split.Length == 0)
                 return;
-            // Rebuilds the folder with a trailing backslash, so "C:\pics\a.jpg" gives "C:\pics\".
+            // Rebuilds the folder with a trailing separator, so "C:\pics\a.jpg" gives "C:\pics\".
             string path = new string(split[0].ToCharArray());
-            path += "\\";
+            path += Path.DirectorySeparatorChar;
             for(int i = 1; i < split.Length - 1; ++i) {
                 path += split[i];
-                path += "\\";
+                path += Path.DirectorySeparatorChar;
             }
             tx_picPath.Text = path;
         }

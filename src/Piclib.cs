@@ -338,7 +338,9 @@ namespace MowSaikSharp
             while (!sr.EndOfStream)
             {
                 string text = sr.ReadLine();
-                pic pc = new pic(text);
+                pic pc;
+                try { pc = new pic(text); }
+                catch (Exception) { sr.Close(); reset(); unlockLib(); throw; }
                 lib.Add(pc); // in an exception case a new picture isn't added. So sizes can't vary.
             }
             sr.Close();

@@ -47,7 +47,7 @@ namespace MowSaikSharp
             Size libSize = new Size(Config.libScanWidth, Config.libScanHeight);
             Scanner scanner = new Scanner();
             // now save all filenames in a new
-            string[] arLibPic = Directory.GetFiles(path);
+            string[] arLibPic = Directory.GetFiles(path, "*", SearchOption.AllDirectories);
             // Progress is set before the file-type check, so skipped files still advance it. With
             // 200 files, i = 50 gives 25; it stays below 100 inside the loop.
             for (int i = 0; i < arLibPic.Length; ++i)
