@@ -197,7 +197,7 @@ namespace MowSaikSharp
                     Rectangle rectDest = new Rectangle(new Point(i * tileWidth, j * tileHeight), pixelsize);
                     Rectangle searchRect = new Rectangle(new Point(i * partWidth, j * partHeight), partSize);
                     Color_values v = scanner.scan(shrinked, searchRect);
-                    // The chosen pic also gets the scanned colour written onto it, and the tint
+                    // The matrix keeps the chosen pic's path with the scanned colour, and the tint
                     // below reads that back.
                     Piclib.pic tilePic = getTheTile(v, i, j,tileMatrix,repeatDistance);
 
@@ -292,7 +292,7 @@ namespace MowSaikSharp
 
         /// <summary>
         /// Chooses the closest library picture to v that is not already used above or to the left
-        /// within minDist, records it in tileMatrix and stamps it with v; returns null when the
+        /// within minDist, records its path with v in tileMatrix; returns null when the
         /// library gives no usable result.
         /// </summary>
         static private Piclib.pic getTheTile(Color_values v, int x, int y, Piclib.pic[][] tileMatrix, int minDist)
@@ -305,8 +305,7 @@ namespace MowSaikSharp
                     Piclib.pic search = Piclib.compare(v);
                     if (search == null || search.path == null || search.path == "")
                         return null;
-                    tileMatrix[x][y] = search;
-                    tileMatrix[x][y].color = v;
+                    tileMatrix[x][y] = new Piclib.pic(search.path, v);
                     return tileMatrix[x][y];
                 }
 
@@ -326,8 +325,7 @@ namespace MowSaikSharp
 
                     if (!isInNeighbourhood(search_array[i].path, tileMatrix, new Point(x, y), minDist))
                     {
-                        tileMatrix[x][y] = search_array[i];
-                        tileMatrix[x][y].color = v;
+                        tileMatrix[x][y] = new Piclib.pic(search_array[i].path, v);
                         return tileMatrix[x][y];
                     }
                 }
@@ -351,8 +349,7 @@ namespace MowSaikSharp
 
                     if (s == null || s == "")
                         throw new Exception("Severe error in MosaicCreator.createBitmap().\nPiclib didn't return any result");
-                    tileMatrix[x][y] = search_array[e-1];
-                    tileMatrix[x][y].color = v;
+                    tileMatrix[x][y] = new Piclib.pic(search_array[e-1].path, v);
                     return tileMatrix[x][y];
                     //Not an error case, because the design is useful anyway
                 }
@@ -426,7 +423,7 @@ namespace MowSaikSharp
         }
 
         /// <summary>
-        /// Same check against chosen pics; an empty cell in range would be dereferenced here.
+        /// Same check against chosen pics; empty cells are passed over.
         /// </summary>
         private static bool isInNeighbourhood(string s, Piclib.pic[][] n, Point p, int minDistance)
         {
@@ -436,12 +433,12 @@ namespace MowSaikSharp
             {
                 for (int i = x - minDistance; i <= x + minDistance; i++)
                     if (withinBorders(new Point(i, y - j), n.Length, n[0].Length))
-                        if (n[i][y - j].path == s)
+                        if (n[i][y - j] != null && n[i][y - j].path == s)
                             return true;
             }
             for (int i = 1; i <= minDistance; i++)
                 if (withinBorders(new Point(x - i, y), n.Length, n[0].Length))
-                        if (n[x - i][y].path == s)
+                        if (n[x - i][y] != null && n[x - i][y].path == s)
                             return true;
 
             return false;
