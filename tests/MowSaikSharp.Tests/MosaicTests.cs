@@ -34,7 +34,7 @@ namespace MowSaikSharp.Tests
         private string[] libraryColours()
         {
             return Piclib.compare_multipleChoice(new Color_values(0, 0, 0), Piclib.getFilenames().Length, false)
-                .Select(p => p.path + " " + p.color.r + " " + p.color.g + " " + p.color.b).OrderBy(s => s).ToArray();
+                .Select(p => p.ToString()).OrderBy(s => s).ToArray();
         }
 
         [Fact]
