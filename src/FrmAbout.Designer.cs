@@ -27,7 +27,7 @@ namespace MowSaikSharp
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(296, 42);
             this.label1.TabIndex = 0;
-            this.label1.Text = "MowSaik builds a library of pictures with their average colours\nand makes a photo mosaic of a source picture from it.";
+            this.label1.Text = "Builds a library of pictures with their average colours\nand makes a photo mosaic of a source picture from it.";
             // 
             // b_close
             // 
