@@ -30,7 +30,9 @@ namespace MowSaikSharp
         {
             used = false;
             critical = new Mutex();
-            loadConfig("Config.mwc");
+            // A file that can't be read leaves the defaults.
+            try { loadConfig("Config.mwc"); }
+            catch (Exception) { setDefaultValues(); }
         }
 
         /// <summary>
@@ -105,7 +107,7 @@ namespace MowSaikSharp
 
         /// <summary>
         /// Values are read by fixed line index; a shorter file, or one without a space between the
-        /// two numbers, throws and leaves the lock held.
+        /// two numbers, throws.
         /// </summary>
         private static void loadFromStrings(string[] data)
         {
@@ -154,7 +156,8 @@ namespace MowSaikSharp
 
             sr.Close();
 
-            loadFromStrings(lines.ToArray());
+            try { loadFromStrings(lines.ToArray()); }
+            catch (Exception) { unlockConfig(); throw; }
 
             unlockConfig();
         }
@@ -176,16 +179,21 @@ namespace MowSaikSharp
             }
             
             FileInfo fi = new FileInfo(path);
-            if (fi.Exists)
+            StreamWriter output = null;
+            try
             {
-                fi.Delete();
+                if (fi.Exists)
+                {
+                    fi.Delete();
                 
+                }
+                output = fi.CreateText();
+
+                output.Write(toString());
+
+                output.Close();
             }
-            StreamWriter output = fi.CreateText();
-
-            output.Write(toString());
-
-            output.Close();
+            catch (Exception) { unlockConfig(); if (output != null) output.Dispose(); throw; }
 
             unlockConfig();
         }

@@ -47,9 +47,10 @@ namespace MowSaikSharp {
             // save-as dialog.
             if(Piclib.getLibfilepath() == null)
                 saveLib();
-            else
+            else {
                 Piclib.save();
-            saved = true;
+                saved = true;
+            }
         }
 
         /// <summary>
@@ -88,6 +89,9 @@ namespace MowSaikSharp {
                 switch(result) {
                     case DialogResult.Yes:
                         saveLib();
+                        // A cancelled save dialog stops the caller as Cancel does.
+                        if(!saved)
+                            result = DialogResult.Cancel;
                         break;
                     case DialogResult.No:
                         break;
@@ -103,7 +107,8 @@ namespace MowSaikSharp {
         /// Loads a new library. The current library is lost.
         /// </summary>
         private void bibliothekLadenToolStripMenuItem_Click(object sender, EventArgs e) {
-            saveChangesQuestion();
+            if(saveChangesQuestion() == DialogResult.Cancel)
+                return;
 
             DialogResult result = d_loadLib.ShowDialog();
             if(result == DialogResult.Cancel)
@@ -191,6 +196,9 @@ namespace MowSaikSharp {
             // The preview only shrinks pictures larger than the box. Smaller ones are shown at
             // full size.
             Bitmap resized = ImageOperations.resizePic(fullSize, pictureBox1.Width, pictureBox1.Height);
+            fullSize.Dispose();
+            if(pictureBox1.Image != null)
+                pictureBox1.Image.Dispose();
             pictureBox1.Image = resized;
 
             //extract path
@@ -304,9 +312,10 @@ namespace MowSaikSharp {
             // dialog.
             if(Piclib.getLibfilepath() == null)
                 saveLib();
-            else
+            else {
                 Piclib.save();
-            saved = true;
+                saved = true;
+            }
         }
 
         /// <summary>

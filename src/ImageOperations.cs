@@ -13,8 +13,8 @@ namespace MowSaikSharp {
         public static Bitmap resizePic(Bitmap org, int width, int height) {
             Bitmap resized;
 
-            // Only shrinks. A picture that already fits is returned as the same Bitmap object, not
-            // a copy.
+            // Only shrinks. A picture that already fits comes back as a copy of the same size, so
+            // the caller may dispose the original.
             if(org.Width > width || org.Height > height) {
                 //determine which dim is smaller
                 double div_dec = 1.0 * org.Height / height;
@@ -30,7 +30,7 @@ namespace MowSaikSharp {
                 //resize
                 resized = new Bitmap(org, width_new, height_new);
             } else
-                resized = org;
+                resized = new Bitmap(org);
 
             return resized;
         }

@@ -122,7 +122,7 @@ namespace MowSaikSharp
             // lock the library to prevent from concurrent writing
             if (!lockLib())
                 throw new Exception("Library is locked. No access possible.");
-            if (index > lib.Count - 1)
+            if (index < 0 || index > lib.Count - 1)
             {
                 unlockLib();
                 throw new Exception("Requested removal not possible.\nIndex out of bound.\nNothing deleted.");
@@ -268,9 +268,9 @@ namespace MowSaikSharp
                         break;
                     int chooser;
                     if (ar.Count >= blocWidth)
-                        chooser = rand.Next(0, blocWidth - 1);
+                        chooser = rand.Next(0, blocWidth);
                     else
-                        chooser = rand.Next(0, ar.Count - 1);
+                        chooser = rand.Next(0, ar.Count);
                     result.Add(ar[chooser]);
                     ar.Remove(ar[chooser]);
                 }
@@ -305,8 +305,10 @@ namespace MowSaikSharp
                 }
             }
 
+            // An empty library gives null; the entry is read before the flag is released.
+            pic closest = index_closest == -1 ? null : lib[index_closest];
             unlockLib();
-            return lib[index_closest];
+            return closest;
         }
 
         public static void load(string path)
@@ -378,19 +380,24 @@ namespace MowSaikSharp
             }
 
             FileInfo fi = new FileInfo(path);
-            // delete a running file, since information inside cannot be rewritten...
-            if (fi.Exists)
-                fi.Delete();
-
-            // rewrite the whole file
-            StreamWriter sw = fi.CreateText();
-            for (int i = 0; i < lib.Count; ++i)
+            StreamWriter sw = null;
+            try
             {
-                string sLine = lib[i].ToString();
-                sw.WriteLine(sLine);
+                // delete a running file, since information inside cannot be rewritten...
+                if (fi.Exists)
+                    fi.Delete();
+
+                // rewrite the whole file
+                sw = fi.CreateText();
+                for (int i = 0; i < lib.Count; ++i)
+                {
+                    string sLine = lib[i].ToString();
+                    sw.WriteLine(sLine);
+                }
+                sw.Flush();
+                sw.Close();
             }
-            sw.Flush();
-            sw.Close();
+            catch (Exception) { unlockLib(); if (sw != null) sw.Dispose(); throw; }
             // Later calls to save() write to this new path.
             libfile = path;
             unlockLib();

@@ -49,7 +49,7 @@ namespace MowSaikSharp
             // now save all filenames in a new
             string[] arLibPic = Directory.GetFiles(path, "*", SearchOption.AllDirectories);
             // Progress is set before the file-type check, so skipped files still advance it. With
-            // 200 files, i = 50 gives 25; it stays below 100 inside the loop.
+            // 200 files, i = 50 gives 25; it stays below 100 inside the loop and is 100 after it.
             for (int i = 0; i < arLibPic.Length; ++i)
             {
                 // Report successful to progress bar
@@ -67,6 +67,8 @@ namespace MowSaikSharp
                 subject.notifyObservers();
                 /* END: Notify Observers */    
             } // END: scanDir-for-loop
+            setProgress(100);
+            subject.notifyObservers();
         }
 
         public void scanPic(string path)

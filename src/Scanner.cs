@@ -32,8 +32,9 @@ namespace MowSaikSharp {
         /// </summary>
         public Color_values scan(string path, Rectangle rect) {
             Bitmap bmp = new Bitmap(path);
-            Color_values ret = scan(bmp, rect);
-            bmp.Dispose();
+            Color_values ret;
+            try { ret = scan(bmp, rect); }
+            finally { bmp.Dispose(); }
             return ret;
         }
 
@@ -49,11 +50,11 @@ namespace MowSaikSharp {
             int width = rect.Width, height = rect.Height;
             int x_end = x_start + width, y_end = y_start + height;
 
-            // A start past the bitmap edge throws. A rectangle running over the right or bottom
-            // edge is clipped instead.
-            if(x_start > bmp.Width)
+            // A start on or past the bitmap edge throws. A rectangle running over the right or
+            // bottom edge is clipped instead.
+            if(x_start >= bmp.Width)
                 throw new Exception("The rectangle to be scanned has a wrong size.");
-            if(y_start > bmp.Height)
+            if(y_start >= bmp.Height)
                 throw new Exception("The rectangle to be scanned has a wrong size.");
             if(x_end > bmp.Width) {
                 x_end = bmp.Width;

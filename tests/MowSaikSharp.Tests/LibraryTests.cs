@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MowSaikSharp.Tests
@@ -63,6 +64,7 @@ namespace MowSaikSharp.Tests
             Piclib.addPic("/pics/b.jpg", new Color_values(200, 100, 50));
             Piclib.save(file);
             Assert.Equal("\"/pics/a.jpg\" 10 20 30", File.ReadAllLines(file)[0]);
+            Assert.ThrowsAny<Exception>(() => Piclib.save(Path.Combine(folder, "missing", "lib.mlb")));
 
             Piclib.reset();
             Piclib.load(file);
@@ -95,7 +97,45 @@ namespace MowSaikSharp.Tests
             Piclib.removeEntry(1);
             Assert.Equal(new[] { "/pics/a.jpg", "/pics/c.jpg" }, Piclib.getFilenames());
             Assert.ThrowsAny<Exception>(() => Piclib.removeEntry(2));
+            Assert.ThrowsAny<Exception>(() => Piclib.removeEntry(-1));
             Assert.Equal(2, Piclib.getFilenames().Length);
+        }
+
+        [Fact]
+        public void ManagerKeepsUnsavedChangesWhenTheSaveDialogIsCancelled()
+        {
+            string blue = Pictures.solid(folder, "blue.jpg", Color.Blue);
+            Piclib.addPic(Pictures.solid(folder, "red.jpg", Color.Red), new Color_values(255, 0, 0));
+            Piclib.addPic(blue, new Color_values(0, 0, 255));
+            FrmMain main = new FrmMain();
+            try
+            {
+                FormGetter.CreateOrFocusLibrary();
+                FrmLibrary manager = FormGetter.getLibrary();
+                ((ListBox)manager.Controls.Find("list_files", true)[0]).SelectedIndex = 0;
+                ((Button)manager.Controls.Find("b_deletePic", true)[0]).PerformClick();
+                MenuStrip menu = (MenuStrip)manager.Controls.Find("menuStrip1", true)[0];
+                ToolStripItem saveItem = ((ToolStripMenuItem)menu.Items[0]).DropDownItems["bibliothekSpeichernToolStripMenuItem"];
+
+                using (Dialogs dialogs = new Dialogs("Cancel", "Cancel", "Cancel", "Yes", "Cancel", "No"))
+                {
+                    ((Button)manager.Controls.Find("b_saveChanges", true)[0]).PerformClick();
+                    manager.Close();
+                    Assert.Same(manager, FormGetter.getLibrary());
+                    saveItem.PerformClick();
+                    manager.Close();
+                    Assert.Same(manager, FormGetter.getLibrary());
+                    Assert.Equal(new[] { blue }, Piclib.getFilenames());
+                    manager.Close();
+                    Assert.Equal(6, dialogs.captions.Count);
+                }
+                Assert.Null(FormGetter.getLibrary());
+            }
+            finally
+            {
+                main.Close();
+                MosaicCreator.subject.detach(main);
+            }
         }
 
         [Fact]

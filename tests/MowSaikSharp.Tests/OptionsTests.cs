@@ -32,6 +32,8 @@ namespace MowSaikSharp.Tests
                 Assert.Equal(0, Config.repeatDistance);
                 Assert.Equal(30, Config.libScanWidth);
 
+                File.WriteAllText("short.mwc", "Config\nLibScanSize\n30\n");
+                Assert.ThrowsAny<Exception>(() => Config.loadConfig("short.mwc"));
                 Config.loadConfig("missing.mwc");
                 Assert.Equal(80, Config.tileWidth);
                 Assert.Equal(1, Config.repeatDistance);
