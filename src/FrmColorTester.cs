@@ -25,16 +25,26 @@ namespace MowSaikSharp
 
         private void checkColor(Color c)
         {
-            // isInitialized throws, rather than returning false, while another library operation
-            // holds the flag.
-            if (!Piclib.isInitialized())
+            // isInitialized and testColor throw, rather than returning false, while another library
+            // operation holds the flag; that is shown in the error box.
+            try
             {
-                MessageBox.Show("Library is not initialized", "Error", MessageBoxButtons.OK);
-                    return;
+                if (!Piclib.isInitialized())
+                {
+                    MessageBox.Show("Library is not initialized", "Error", MessageBoxButtons.OK);
+                        return;
+                }
+                // The wait cursor covers only the synchronous testColor call.
+                this.UseWaitCursor = true;
+                Image old = pictureBox1.Image;
+                pictureBox1.Image = MosaicCreator.testColor(c, pixelsize, x_nr, y_nr);
+                if (old != null)
+                    old.Dispose();
             }
-            // The wait cursor covers only the synchronous testColor call.
-            this.UseWaitCursor = true;
-            pictureBox1.Image = MosaicCreator.testColor(c, pixelsize, x_nr, y_nr);
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK);
+            }
             this.UseWaitCursor = false;
         }
 
@@ -67,9 +77,17 @@ namespace MowSaikSharp
         {
             // Checked before the dialog opens so no color is picked that cannot be tested.
             // checkColor checks again.
-            if (!Piclib.isInitialized())
+            try
             {
-                MessageBox.Show("Library is not initializedt", "Error", MessageBoxButtons.OK);
+                if (!Piclib.isInitialized())
+                {
+                    MessageBox.Show("Library is not initializedt", "Error", MessageBoxButtons.OK);
+                    return;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK);
                 return;
             }
             DialogResult dr = colorDialog1.ShowDialog();

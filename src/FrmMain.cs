@@ -122,7 +122,10 @@ namespace MowSaikSharp
 			FileInfo srcPic = new FileInfo(tx_picPath.Text);
 			FileInfo	destPic = new FileInfo(tx_mosaicPath.Text);
 			if(!srcPic.Exists)
-				throw new Exception("Picture doesn't exist");
+			{
+				MessageBox.Show("Picture doesn't exist","Error");
+				return;
+			}
 			// With No, the save dialog is shown again with its overwrite prompt briefly turned on,
 			// because the designer turns that prompt off.
 			if(destPic.Exists)
@@ -145,7 +148,8 @@ namespace MowSaikSharp
 			this.UseWaitCursor = true;
 			enabledControls(false);
 			b_cancel.Focus();
-			CreationThread = new Thread(thread_creation);
+			string src = tx_picPath.Text, dest = tx_mosaicPath.Text;
+			CreationThread = new Thread(() => thread_creation(src, dest));
 			CreationThread.Start();
 			
 		}
@@ -201,7 +205,7 @@ namespace MowSaikSharp
 		/// trackbar minimum is 2 and factor is half its value, so trackbar 2 gives factor 1 and 5
 		/// gives 2.5. Values below 1 are raised to 1.
 		/// </summary>
-		void thread_creation()
+		void thread_creation(string src, string dest)
 		{
 			double newTrackBarMinValue = invokeOperations.invokeGetTrackbarValue(this.trackBar_factor);
 			double factor = (1.0 * newTrackBarMinValue) / 2.0;
@@ -212,12 +216,11 @@ namespace MowSaikSharp
 			
 			try
 			{
-				// The text boxes are read directly from this thread. Only ArgumentException is
-				// caught here; the controls are re-enabled afterwards only when no other exception
-				// escapes.
-				MosaicCreator.createMosaic(tx_picPath.Text, tx_mosaicPath.Text, ImageFormat.Jpeg,factor);
+				// The paths were read on the UI thread. A failure is shown, and the controls are
+				// re-enabled afterwards; the abort from Cancel passes through.
+				MosaicCreator.createMosaic(src, dest, ImageFormat.Jpeg,factor);
 			}
-			catch(ArgumentException ex)
+			catch(Exception ex) when (!(ex is ThreadAbortException))
 			{
 				MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK);
 			}
@@ -232,9 +235,10 @@ namespace MowSaikSharp
 		/// </summary>
 		void b_cancel_Click(object sender, EventArgs e)
 		{
-			if(CreationThread != null)
+			Thread t = CreationThread;
+			if(t != null)
 			{
-				CreationThread.Abort();
+				t.Abort();
 				CreationThread = null;
 			}
 			invokeSetProgbarValue(0);
@@ -325,12 +329,13 @@ namespace MowSaikSharp
 			}
 			if(GUIdata.getSrcPicFilepath() != tx_picPath.Text)
 			{
-				// The path is cached before the load is tried, so a missing or unreadable file is
-				// not retried until the path changes.
+				// The path is cached before the load is tried, and cleared again when the load fails,
+				// so no earlier picture's size is shown for it.
 				GUIdata.setSrcPicFilepath(tx_picPath.Text);
 				FileInfo pic = new FileInfo(GUIdata.getSrcPicFilepath());
 				if(!pic.Exists)
 				{
+					GUIdata.setSrcPicFilepath(null);
 					lb_mosaicSize.Text = "pixel";
 					return;
 				}
@@ -341,6 +346,7 @@ namespace MowSaikSharp
 				}
 				catch (Exception)
 				{
+					GUIdata.setSrcPicFilepath(null);
 					lb_mosaicSize.Text = "pixel";
 					return;
 				}

@@ -98,6 +98,9 @@ namespace MowSaikSharp
                     Point point = new Point(i * pixelsize.Width, j * pixelsize.Height);
                     if(bmp[c]!=null)g.DrawImage(bmp[c], new Rectangle(point, pixelsize));
                 }
+            g.Dispose();
+            foreach (Bitmap b in bmp)
+                if (b != null) b.Dispose();
 
             return output;
         }
@@ -160,14 +163,13 @@ namespace MowSaikSharp
             // factor from height first, then from width.
             if (partWidth < min_edge_length || partHeight < min_edge_length)
             {
-                // Integer division; when the result is 0, the following division by shrink_factor
-                // gives infinity, and the int cast is undefined.
-                shrink_factor = pic.Height / rows / min_edge_length;
+                // Integer division, kept at least 1; fewer source pixels than that are scaled up.
+                shrink_factor = Math.Max(1, pic.Height / rows / min_edge_length);
                 partHeight = min_edge_length;
                 partWidth = (int)Math.Ceiling(1.0 * pic.Width / columns / shrink_factor);
                 if (partWidth < min_edge_length)
                 {
-                    shrink_factor = pic.Width / columns / min_edge_length;
+                    shrink_factor = Math.Max(1, pic.Width / columns / min_edge_length);
                     partWidth = min_edge_length;
                     partHeight = (int)Math.Ceiling(1.0 * pic.Height / rows / shrink_factor);
                 }
@@ -236,6 +238,9 @@ namespace MowSaikSharp
                 setProgress((100*j)/rows);
                 subject.notifyObservers();
             }
+
+            g.Dispose();
+            shrinked.Dispose();
 
             setProgress(0);
             subject.notifyObservers();
@@ -379,7 +384,8 @@ namespace MowSaikSharp
                 throw new Exception("Couldn't load source picture. Maybe wrong format.");
             }
 
-            mosaic = createBitmap(pic, output_scale_factor);
+            try { mosaic = createBitmap(pic, output_scale_factor); }
+            catch (Exception) { pic.Dispose(); throw; }
             // The source bitmap is released before saving; the mosaic has already been drawn.
             pic.Dispose();
 
@@ -396,6 +402,7 @@ namespace MowSaikSharp
             }
             mosaic.Save(dest_mosaicpath, format);
             mosaic.Dispose();
+            mosaic = null;
         }
 
         /// <summary>

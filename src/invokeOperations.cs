@@ -11,15 +11,21 @@ namespace MowSaikSharp
     static class invokeOperations
     {
         /// <summary>
-        /// Written on the UI thread and read right after Invoke returns; -1 until the first read.
+        /// Written on the UI thread and read right after Invoke returns, under trackBarMutex; -1 until
+        /// the first read.
         /// </summary>
         static private int trackBarVal = -1;
         static private Mutex trackBarMutex = new Mutex();
 
         public static int invokeGetTrackbarValue(TrackBar t)
         {
-            t.Invoke(new getTrackbarValueDelegate(getTrackbarValue), new object[]{t});
-            return trackBarVal;
+            trackBarMutex.WaitOne();
+            try
+            {
+                t.Invoke(new getTrackbarValueDelegate(getTrackbarValue), new object[]{t});
+                return trackBarVal;
+            }
+            finally { trackBarMutex.ReleaseMutex(); }
         }
 
         static private void getTrackbarValue(TrackBar t)
@@ -93,6 +99,8 @@ namespace MowSaikSharp
             {
                 // Shows a resized copy that fits the box instead of the caller's bitmap.
                 Bitmap resizedBmp = ImageOperations.resizePic(bmp, p.Width, p.Height);
+                if (p.Image != null)
+                    p.Image.Dispose();
                 p.Image = resizedBmp;
             }
         }

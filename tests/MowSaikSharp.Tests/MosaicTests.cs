@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MowSaikSharp.Tests
@@ -47,6 +49,7 @@ namespace MowSaikSharp.Tests
 
             MosaicCreator.createMosaic(src, dest, ImageFormat.Jpeg, 1.5);
             Assert.Equal(before, libraryColours());
+            Assert.Null(MosaicCreator.getImageCopy());
 
             Config.repeatDistance = 0;
             MosaicCreator.createMosaic(src, dest, ImageFormat.Jpeg, 1.5);
@@ -69,7 +72,51 @@ namespace MowSaikSharp.Tests
 
             MosaicCreator.createMosaic(src, dest, ImageFormat.Jpeg, 1);
             Assert.True(File.Exists(dest));
+            Config.tileWidth = Config.tileHeight = 10;
+            MosaicCreator.createMosaic(Pictures.save(Path.Combine(folder, "small.png"), 40, 20, Color.Red, Color.Blue), dest, ImageFormat.Jpeg, 5);
+            Bitmap upscaled = new Bitmap(dest);
+            Assert.Equal(new Size(200, 100), upscaled.Size);
+            upscaled.Dispose();
             Assert.ThrowsAny<Exception>(() => MosaicCreator.createMosaic(Path.Combine(folder, "missing.png"), dest, ImageFormat.Jpeg, 1));
+        }
+
+        [Fact]
+        public void MainWindowCreatesMosaicAndShowsErrorsInBoxes()
+        {
+            makeLibrary(Color.Red, Color.Blue, Color.Black, Color.White, Color.Lime, Color.Yellow);
+            string src = Pictures.save(Path.Combine(folder, "source.jpg"), 120, 80, Color.Red, Color.Blue);
+            string bad = Path.Combine(folder, "bad.jpg");
+            File.WriteAllText(bad, "no picture");
+            string dest = Path.Combine(folder, "mosaic.jpg");
+            FrmMain main = new FrmMain();
+            main.Show();
+            try
+            {
+                Control picPath = main.Controls.Find("tx_picPath", true)[0];
+                Button create = (Button)main.Controls.Find("b_mosaicCreate", true)[0];
+                using (Dialogs dialogs = new Dialogs(src, "OK", "OK"))
+                {
+                    ((Button)main.Controls.Find("b_loadPath", true)[0]).PerformClick();
+                    Assert.Equal(120, ((PictureBox)main.Controls.Find("pictureBox_srcPic", true)[0]).Image.Width);
+                    main.Controls.Find("tx_mosaicPath", true)[0].Text = dest;
+                    picPath.Text = Path.Combine(folder, "missing.jpg");
+                    create.PerformClick();
+                    picPath.Text = bad;
+                    create.PerformClick();
+                    Assert.True(Dialogs.wait(() => create.Enabled));
+                    Assert.Equal(new[] { "Error", "Error" }, dialogs.captions.Skip(1));
+                }
+                picPath.Text = src;
+                create.PerformClick();
+                Assert.True(Dialogs.wait(() => create.Enabled));
+                Assert.Equal(120, ((PictureBox)main.Controls.Find("pictureBox_mosaic", true)[0]).Image.Width);
+                Assert.True(File.Exists(dest));
+            }
+            finally
+            {
+                main.Close();
+                MosaicCreator.subject.detach(main);
+            }
         }
 
         [Fact]
@@ -84,6 +131,33 @@ namespace MowSaikSharp.Tests
             Color first = grid.GetPixel(10, 5);
             Assert.True(first.R > 200 && first.B < 50, first.ToString());
             Assert.Equal(0, grid.GetPixel(70, 15).A);
+        }
+
+        [Fact]
+        public void ColorTesterShowsGridAndABusyLibraryInErrorBox()
+        {
+            makeLibrary(Color.Blue, Color.Red, Color.Black);
+            FormGetter.CreateOrFocusColorTester();
+            FrmColorTester tester = FormGetter.getColorTester();
+            PictureBox grid = (PictureBox)tester.Controls.Find("pictureBox1", true)[0];
+            Button red = (Button)tester.Controls.Find("b_red", true)[0];
+            FieldInfo used = typeof(Piclib).GetField("used", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                red.PerformClick();
+                Assert.NotNull(grid.Image);
+                used.SetValue(null, true);
+                using (Dialogs dialogs = new Dialogs("OK"))
+                {
+                    red.PerformClick();
+                    Assert.Equal(new[] { "Error" }, dialogs.captions);
+                }
+            }
+            finally
+            {
+                used.SetValue(null, false);
+                tester.Close();
+            }
         }
 
         [Fact]
