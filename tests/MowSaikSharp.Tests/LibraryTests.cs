@@ -108,6 +108,7 @@ namespace MowSaikSharp.Tests
             Piclib.addPic(Pictures.solid(folder, "red.jpg", Color.Red), new Color_values(255, 0, 0));
             Piclib.addPic(blue, new Color_values(0, 0, 255));
             FrmMain main = new FrmMain();
+            main.Show();
             try
             {
                 FormGetter.CreateOrFocusLibrary();
